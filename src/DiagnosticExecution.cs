@@ -1,0 +1,36 @@
+using System;
+using System.Diagnostics;
+using System.Threading;
+
+namespace TelteVel.Models
+{
+    internal abstract class DiagnosticExecution
+    {
+        protected CancellationToken _cancellationToken;
+
+        public double Timeout { get; set; }
+        public EDataFlow DataFlow { get; set; }
+        public double StateDataPostingInterval { get; set; }
+
+        public event Action<string> StateDataPosted;
+
+        // Returns what the process prints, or null when it is stopped by the timeout or the token.
+        protected string Execute(ProcessStartInfo startInfo)
+        {
+            startInfo.RedirectStandardOutput = true;
+            using var process = Process.Start(startInfo);
+            var output = process.StandardOutput.ReadToEndAsync();
+            var watch = Stopwatch.StartNew();
+            while (!process.WaitForExit(TimeSpan.FromMilliseconds(StateDataPostingInterval)))
+            {
+                if (_cancellationToken.IsCancellationRequested || watch.ElapsedMilliseconds >= Timeout)
+                {
+                    process.Kill(true);
+                    return null;
+                }
+                StateDataPosted?.Invoke($"{DataFlow} {watch.ElapsedMilliseconds} ms");
+            }
+            return output.Result;
+        }
+    }
+}
