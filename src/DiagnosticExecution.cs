@@ -19,18 +19,19 @@ namespace TelteVel.Models
         {
             startInfo.RedirectStandardOutput = true;
             using var process = Process.Start(startInfo);
+            using var stop = _cancellationToken.Register(() => process.Kill(true));
             var output = process.StandardOutput.ReadToEndAsync();
             var watch = Stopwatch.StartNew();
             while (!process.WaitForExit(TimeSpan.FromMilliseconds(StateDataPostingInterval)))
             {
-                if (_cancellationToken.IsCancellationRequested || watch.ElapsedMilliseconds >= Timeout)
+                if (watch.ElapsedMilliseconds >= Timeout)
                 {
                     process.Kill(true);
                     return null;
                 }
                 StateDataPosted?.Invoke($"{DataFlow} {watch.ElapsedMilliseconds} ms");
             }
-            return output.Result;
+            return _cancellationToken.IsCancellationRequested ? null : output.Result;
         }
     }
 }
