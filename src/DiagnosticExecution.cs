@@ -19,19 +19,14 @@ namespace TelteVel.Models
         {
             startInfo.RedirectStandardOutput = true;
             using var process = Process.Start(startInfo);
-            using var stop = _cancellationToken.Register(() => process.Kill(true));
+            using var stop = CancellationTokenSource.CreateLinkedTokenSource(_cancellationToken);
+            stop.CancelAfter(TimeSpan.FromMilliseconds(Timeout));
+            using var kill = stop.Token.Register(() => process.Kill(true));
             var output = process.StandardOutput.ReadToEndAsync();
             var watch = Stopwatch.StartNew();
             while (!process.WaitForExit(TimeSpan.FromMilliseconds(StateDataPostingInterval)))
-            {
-                if (watch.ElapsedMilliseconds >= Timeout)
-                {
-                    process.Kill(true);
-                    return null;
-                }
                 StateDataPosted?.Invoke($"{DataFlow} {watch.ElapsedMilliseconds} ms");
-            }
-            return _cancellationToken.IsCancellationRequested ? null : output.Result;
+            return stop.IsCancellationRequested ? null : output.Result;
         }
     }
 }
