@@ -5,7 +5,7 @@ namespace TelteVel.Models
 {
     /// <summary>
     /// AudioPlayerDiagnostic class.
-    /// </summary>]
+    /// </summary>
     internal class AudioPlayerDiagnostic : EasyFixCab
     {
         public AudioPlayerDiagnostic(CancellationToken cancellationToken, double timeout, double stateDataPostingInterval)

@@ -5,7 +5,7 @@ namespace TelteVel.Models
 {
     /// <summary>
     /// AudioRecorderDiagnostic class.
-    /// </summary>]
+    /// </summary>
     internal class AudioRecorderDiagnostic : EasyFixCab
     {
         public AudioRecorderDiagnostic(CancellationToken cancellationToken, double timeout, double stateDataPostingInterval)
